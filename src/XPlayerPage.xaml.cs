@@ -775,7 +775,7 @@ public sealed partial class XPlayerPage : Page
         }
 
         var json = await DataService.GetCommentListAsync(ownerId!,
-            isUgc: info?.TryGetBooleanValue("is_ugc") == true, lastId: lastId,
+            sort: null, ugc: info?.TryGetBooleanValue("is_ugc") == true, lastId: lastId,
             cancellationToken: cancellationToken);
         var comments = json?.TryGetObjectValue("data")
             ?.TryGetArrayValue("comments").Select(ele => ele as JsonObjectNode)

@@ -40,7 +40,7 @@ internal static class Channels
     /// <summary>
     /// 搜索。
     /// </summary>
-    public static ChannelInfo Search = new ChannelInfo(115, InternalResource.SearchResult, new SearchPageLayoutInfo());
+    public static ChannelInfo Search = new ChannelInfo(115, InternalResource.SearchResult, new SearchPageLayoutInfo(null));
 
     /// <summary>
     /// 账号管理。

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Trivial.Tasks;
 using Trivial.Text;
 using Trivial.UI;
 using Trivial.Web;
@@ -16,7 +15,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.Web.WebView2.Core;
-using SYLEVO.UI.Controls;
 
 namespace SYLEVO.UI;
 

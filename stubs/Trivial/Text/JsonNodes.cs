@@ -16,6 +16,15 @@ public interface IJsonValueNode
     /// 获取值的种类。
     /// </summary>
     JsonValueKind ValueKind { get; }
+
+    /// <summary>
+    /// 尝试取得字符串值（数字与布尔值取其原文）。
+    /// </summary>
+    bool TryGetString(out string result)
+    {
+        result = JsonNodeExtensions.AsString(this as IJsonDataNode);
+        return result != null;
+    }
 }
 
 /// <summary>
@@ -90,15 +99,6 @@ public sealed class JsonScalarNode : IJsonDataNode
 /// </summary>
 public static class JsonNodeExtensions
 {
-    /// <summary>
-    /// 尝试取得字符串值。
-    /// </summary>
-    public static bool TryGetString(this IJsonValueNode node, out string value)
-    {
-        value = (node as IJsonStringNode)?.StringValue;
-        return value != null;
-    }
-
     /// <summary>
     /// 指示字符串节点是否为空。
     /// </summary>

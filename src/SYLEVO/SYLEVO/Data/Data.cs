@@ -1,6 +1,5 @@
 using System;
 using System.Text.Json;
-using SYLEVO.App;
 using Trivial.Text;
 
 namespace SYLEVO.Data;

@@ -1,4 +1,3 @@
-using syleVoPortable;
 using Microsoft.UI.Xaml;
 using System;
 using System.Diagnostics;
