@@ -186,7 +186,7 @@ internal static class Channels
             {
                 var key = json!.TryGetStringValue("qips") ?? json.TryGetStringValue("url") ?? json.TryGetStringValue("id");
                 if (string.IsNullOrWhiteSpace(key)) return null;
-                return new XCardPageLayoutInfo(key!);
+                return new PlayerPageLayoutInfo(key!);
             }
             case "7":
             case "settings":

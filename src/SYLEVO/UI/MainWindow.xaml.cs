@@ -383,7 +383,10 @@ namespace SYLEVO.UI
         /// 设置标题。
         /// </summary>
         /// <param name="value">要设置的标题。</param>
-        public void SetTitle(string? value) { }
+        public void SetTitle(string? value)
+        {
+            this.Title = string.IsNullOrWhiteSpace(value) ? InternalResource.AppName : $"{value} - {InternalResource.AppName}";
+        }
 
         /// <summary>
         /// 打开弹出层。

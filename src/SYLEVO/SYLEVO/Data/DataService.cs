@@ -28,27 +28,38 @@ namespace SYLEVO.Data;
 /// </summary>
 internal static partial class DataService
 {
-    private const string PingbackUrl = "https://msg.example/";
-    private const string ConfigUrl = "https://static.example/ext/config/uwp/v1.json";
-    private const string CardUrl = "https://mesh.example/portal/v5/channel/";
-    private const string LibraryUrl = "https://mesh.example/videolib/data";
-    private const string LibraryTagsUrl = "https://mesh.example/portal/videolib/tag";
-    private const string SearchUrl = "https://mesh.example/portal/search/homePageV3";
-    private const string SearchSuggestionUrl = "https://mesh.example/portal/search/searchKeyWord";
+    private static readonly string PingbackUrl = Route("https://msg.example/");
+    private static readonly string ConfigUrl = Route("https://static.example/ext/config/uwp/v1.json");
+    private static readonly string CardUrl = Route("https://mesh.example/portal/v5/channel/");
+    private static readonly string LibraryUrl = Route("https://mesh.example/videolib/data");
+    private static readonly string LibraryTagsUrl = Route("https://mesh.example/portal/videolib/tag");
+    private static readonly string SearchUrl = Route("https://mesh.example/portal/search/homePageV3");
+    private static readonly string SearchSuggestionUrl = Route("https://mesh.example/portal/search/searchKeyWord");
 
-    private const string TvgUrl = "https://mesh.example/tvg/v2/base_info";
-    private const string StarUrl = "https://mesh.example/tvg/people_related";
-    private const string CommentUrl = "https://comment.example/v3/comment/get_baseline_comments.action";
-    private const string CommentPostUrl = "https://comment.example/v3/comment/publish.action";
-    private const string CommentDeleteUrl = "https://comment.example/v3/comment/delete_comment.action";
-    private const string CommentLikeUrl = "https://comment.example/v3/comment/like.action";
-    private const string CommentDislikeUrl = "https://comment.example/v3/comment/remove_like.action";
-    private const string CommentReportUrl = "https://comment.example/v3/comment/report_comment.action";
-    private const string HistoryUrl = "https://mesh.example/tvg/my/v2/play_history";
-    private const string FavoriteUrl = "https://mesh.example/tvg/my/my_subscribe";
-    private const string MyFollowedUrl = "https://mesh.example/tvg/my/my_follow";
-    private const string DeviceRegisterUrl = "https://device.example/device/alpha/";
-    private const string PaymarkUrl = "https://mesh.example/player/video/mark_type/info";
+    private static readonly string TvgUrl = Route("https://mesh.example/tvg/v2/base_info");
+    private static readonly string StarUrl = Route("https://mesh.example/tvg/people_related");
+    private static readonly string CommentUrl = Route("https://comment.example/v3/comment/get_baseline_comments.action");
+    private static readonly string CommentPostUrl = Route("https://comment.example/v3/comment/publish.action");
+    private static readonly string CommentDeleteUrl = Route("https://comment.example/v3/comment/delete_comment.action");
+    private static readonly string CommentLikeUrl = Route("https://comment.example/v3/comment/like.action");
+    private static readonly string CommentDislikeUrl = Route("https://comment.example/v3/comment/remove_like.action");
+    private static readonly string CommentReportUrl = Route("https://comment.example/v3/comment/report_comment.action");
+    private static readonly string HistoryUrl = Route("https://mesh.example/tvg/my/v2/play_history");
+    private static readonly string FavoriteUrl = Route("https://mesh.example/tvg/my/my_subscribe");
+    private static readonly string MyFollowedUrl = Route("https://mesh.example/tvg/my/my_follow");
+    private static readonly string DeviceRegisterUrl = Route("https://device.example/device/alpha/");
+    private static readonly string PaymarkUrl = Route("https://mesh.example/player/video/mark_type/info");
+
+    /// <summary>
+    /// 设置了环境变量 SYLEVO_SERVER 时，请求改发到该根地址，原主机名作为第一段路径。
+    /// </summary>
+    /// <param name="url">原地址。</param>
+    /// <returns>地址。</returns>
+    private static string Route(string url)
+    {
+        var root = Environment.GetEnvironmentVariable("SYLEVO_SERVER")?.Trim();
+        return string.IsNullOrEmpty(root) ? url : root.TrimEnd('/') + "/" + url["https://".Length..];
+    }
 
     private static DateTime? configConfigTime;
     private static readonly Dictionary<string, string> paymark = new();
