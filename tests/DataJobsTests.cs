@@ -208,3 +208,24 @@ public class DataJobsTests
         }
     }
 }
+
+public class DeviceRegistrationTests
+{
+    [Fact]
+    public async Task RegistrationSignedByHttpClientHandlersIsAcceptedAndAnUnsignedOneRefused()
+    {
+        StandIn.Start();
+        var url = Environment.GetEnvironmentVariable("SYLEVO_SERVER") + "/device.example/device/alpha/device-1";
+        var client = new JsonHttpClient<JsonObjectNode> { SerializeEvenIfFailed = true };
+        var body = new JsonObjectNode { { "userId", "10086" }, { "channeluri", "https://wns.example/channel/1" } };
+
+        using var signed = new HttpRequestMessage(HttpMethod.Put, url) { Content = body.CreateJsonContent() };
+        SYLEVO.Net.HttpClientHandlers.CreateSign(signed.Headers);
+        Assert.Equal("A00000", (await client.SendAsync(signed)).TryGetStringValue("code"));
+
+        using var unsigned = new HttpRequestMessage(HttpMethod.Put, url) { Content = body.CreateJsonContent() };
+        Assert.Equal("E401", (await client.SendAsync(unsigned)).TryGetStringValue("code"));
+        var devices = (await StandIn.RecordsAsync()).TryGetArrayValue("devices");
+        Assert.Equal("https://wns.example/channel/1", devices.TryGetObjectValue(devices.Count - 1).TryGetObjectValue("body").TryGetStringValue("channeluri"));
+    }
+}

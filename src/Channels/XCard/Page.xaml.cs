@@ -690,7 +690,7 @@ public sealed partial class XCardPage : Page
             var image = PageController.TryCreateUri(item.TryGetStringValue("image_url"));
             var description = item.TryGetStringValue("second_title")?.NullWhiteSpace() ?? item.TryGetStringValue("subtitle");
             var tile = tileFactory?.Invoke(title, image, description)
-                ?? new TileItem { ImageUri = image, Title = title, Description = description };
+                ?? new TileItem { ImageUri = image, Title = title, Description = description, Style = style };
             tile.Tag = item;
             tile.Click -= TileClick;
             tile.Click += TileClick;

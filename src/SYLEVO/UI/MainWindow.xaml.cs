@@ -756,7 +756,7 @@ namespace SYLEVO.UI
         private static async Task<string?> UpdateDeviceFingerprint(
             bool skipIfExisted = false)
         {
-            if (skipIfExisted && string.IsNullOrWhiteSpace(
+            if (skipIfExisted && !string.IsNullOrWhiteSpace(
                     LocalStaticInfo.DeviceFingerprint))
             {
                 return LocalStaticInfo.DeviceFingerprint;
@@ -766,7 +766,7 @@ namespace SYLEVO.UI
                 LocalStaticInfo.Version);
             if (string.IsNullOrWhiteSpace(df.Value) ||
                 df.Expiration <= DateTime.Now ||
-                skipIfExisted && string.IsNullOrWhiteSpace(
+                skipIfExisted && !string.IsNullOrWhiteSpace(
                     LocalStaticInfo.DeviceFingerprint))
             {
                 return LocalStaticInfo.DeviceFingerprint;

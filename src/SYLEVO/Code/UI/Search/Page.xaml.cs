@@ -71,12 +71,11 @@ public sealed partial class SearchPage : Page
                 var title = obj.TryGetStringValue("title");
                 var image = PageController.TryCreateUri(obj.TryGetStringValue("img") ?? obj.TryGetStringValue("stripe"));
                 if (string.IsNullOrWhiteSpace(title) || image == null) continue;
-                yield return style == null
-                    ? new TileItem(title, image, false, null, (sender, e) => TileClick(sender, e))
-                    : new TileItem(title, image, false, null, (sender, e) => TileClick(sender, e))
-                    {
-                        Style = style
-                    };
+                var tile = tileFactory?.Invoke(title, image, null) ?? new TileItem(title, image, false, null, null);
+                if (style != null) tile.Style = style;
+                tile.Tag = obj;
+                tile.Click += (sender, e) => TileClick(sender, e);
+                yield return tile;
             }
         }
     }
