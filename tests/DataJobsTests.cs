@@ -147,11 +147,11 @@ public class DataJobsTests
         PingbackClient.Add(22, new QueryData { { "rpage", "pca_reco_2" } });
         PingbackClient.Add(new CommonPingbackModel { ActionType = 21, PageId = "pca_lib_2", BlockId = "tags" });
         await PingbackClient.SendAsync(true);
-        var sent = await WaitForPingbackAsync("pca_lib_2");
-        Assert.Equal("device-1", sent.TryGetObjectValue("msg", "cm").TryGetStringValue("u"));
-        var messages = sent.TryGetObjectValue("msg").TryGetArrayValue("cu").OfType<JsonObjectNode>().ToList();
-        Assert.Equal([22, 21], messages.Select(m => m.TryGetInt32Value("t") ?? 0));
-        Assert.Equal("tags", messages[1].TryGetStringValue("block"));
+        var (common, reco) = await WaitForPingbackAsync("pca_reco_2");
+        Assert.Equal(("device-1", "10086"), (common.TryGetStringValue("u"), common.TryGetStringValue("pu")));
+        Assert.Equal(22, reco.TryGetInt32Value("t"));
+        var (_, library) = await WaitForPingbackAsync("pca_lib_2");
+        Assert.Equal((21, "tags"), (library.TryGetInt32Value("t"), library.TryGetStringValue("block")));
 
         DataService.ConfigCache = JsonObjectNode.TryParse("""{ "prevent": { "pingback": true } }""");
         try
@@ -159,7 +159,7 @@ public class DataJobsTests
             PingbackClient.Add(22, new QueryData { { "rpage", "pca_prevented" } });
             await PingbackClient.SendAsync(true);
             await Task.Delay(2500);
-            Assert.Null(await WaitForPingbackAsync("pca_prevented", 1));
+            Assert.Null((await WaitForPingbackAsync("pca_prevented", 1)).Message);
         }
         finally
         {
@@ -167,18 +167,21 @@ public class DataJobsTests
         }
     }
 
-    private static async Task<JsonObjectNode> WaitForPingbackAsync(string page, int tries = 30)
+    private static async Task<(JsonObjectNode Common, JsonObjectNode Message)> WaitForPingbackAsync(string page, int tries = 30)
     {
         for (var i = 0; i < tries; i++)
         {
-            var found = (await StandIn.RecordsAsync()).TryGetArrayValue("pingbacks").OfType<JsonObjectNode>()
-                .FirstOrDefault(p => p.TryGetObjectValue("msg").TryGetArrayValue("cu")?.OfType<JsonObjectNode>().Any(m => m.TryGetStringValue("rpage") == page) == true);
-            if (found != null)
-                return found;
+            foreach (var msg in (await StandIn.RecordsAsync()).TryGetArrayValue("pingbacks").OfType<JsonObjectNode>().Select(p => p.TryGetObjectValue("msg")))
+            {
+                var found = msg.TryGetArrayValue("cu")?.OfType<JsonObjectNode>().FirstOrDefault(m => m.TryGetStringValue("rpage") == page);
+                if (found != null)
+                    return (msg.TryGetObjectValue("cm"), found);
+            }
+
             await Task.Delay(100);
         }
 
-        return null;
+        return (null, null);
     }
 
     [Fact]

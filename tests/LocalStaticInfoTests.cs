@@ -49,4 +49,16 @@ public class LocalStaticInfoTests
         Assert.False(LocalStaticInfo.User.HasSignedIn);
         Assert.False(LocalStaticInfo.HasSignedIn);
     }
+
+    [Fact]
+    public void SignInCookiesSetTheAuthCookieDeviceIdAndFingerprint()
+    {
+        LocalStaticInfo.Set(JsonObjectNode.TryParse("""{ "u": { "uid": 10086 } }"""));
+        Assert.False(LocalStaticInfo.HasSignedIn);
+        SYLEVO.UI.LoginControl.UpdateByCookie("QC005=device-9; P00001=cookie-2;  __dfp=fp-9@1700000000000@1690000000000; other=x", false);
+        Assert.Equal("cookie-2", LocalStaticInfo.AuthCookie);
+        Assert.Equal("device-9", LocalStaticInfo.DeviceId);
+        Assert.Equal("fp-9", LocalStaticInfo.DeviceFingerprint);
+        Assert.True(LocalStaticInfo.HasSignedIn);
+    }
 }

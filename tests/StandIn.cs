@@ -15,6 +15,8 @@ internal static class StandIn
         var url = Environment.GetEnvironmentVariable("SYLEVO_SERVER");
         var app = SylevoServer.StandInServer.Create(Path.Combine(AppContext.BaseDirectory, "catalog.json"), url);
         app.StartAsync().GetAwaiter().GetResult();
+        using var http = new HttpClient();
+        http.GetStringAsync(url + "/stub/records").GetAwaiter().GetResult();
         return url;
     });
 
