@@ -51,7 +51,7 @@ internal sealed class Catalog(JsonObject data)
 
     public void Map(WebApplication app)
     {
-        app.MapGet("/static.example/ext/config/uwp/v1.json", () => Json(data["config"].DeepClone()));
+        app.MapGet("/static.example/ext/config/uwp/v1.json", () => Json(data["config"]));
         app.MapGet("/mesh.example/portal/v5/channel/{key}", (string key, HttpRequest req) => Cards(key, Int(req, "page", 1)));
         app.MapGet("/mesh.example/videolib/data", Library);
         app.MapGet("/mesh.example/portal/videolib/tag", (HttpRequest req) => Json(Tags(Int(req, "channel_id", 0))));

@@ -14,13 +14,17 @@ public sealed class JsonNumberConverter : JsonConverter<string>
     public override bool HandleNull => true;
 
     /// <inheritdoc />
-    public override string Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options) => reader.TokenType switch
+    public override string Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
     {
-        JsonTokenType.Null => null,
-        JsonTokenType.String => reader.GetString(),
-        JsonTokenType.Number => JsonDocument.ParseValue(ref reader).RootElement.GetRawText(),
-        _ => throw new JsonException("Expect a number or a string."),
-    };
+        if (reader.TokenType == JsonTokenType.Null)
+            return null;
+        if (reader.TokenType == JsonTokenType.String)
+            return reader.GetString();
+        if (reader.TokenType != JsonTokenType.Number)
+            throw new JsonException("Expect a number or a string.");
+        using var doc = JsonDocument.ParseValue(ref reader);
+        return doc.RootElement.GetRawText();
+    }
 
     /// <inheritdoc />
     public override void Write(Utf8JsonWriter writer, string value, JsonSerializerOptions options)

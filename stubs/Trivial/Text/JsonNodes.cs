@@ -117,6 +117,21 @@ public static class JsonNodeExtensions
         _ => new JsonScalarNode(e.ValueKind, e.GetRawText()),
     };
 
+    internal static IJsonDataNode TryParse(string json)
+    {
+        if (string.IsNullOrWhiteSpace(json))
+            return null;
+        try
+        {
+            using var doc = JsonDocument.Parse(json);
+            return ToNode(doc.RootElement);
+        }
+        catch (JsonException)
+        {
+            return null;
+        }
+    }
+
     internal static IJsonDataNode ToNode(string value) => value is null ? JsonScalarNode.Null : new JsonStringNode(value);
 
     internal static string AsString(IJsonDataNode node) => node switch
@@ -163,20 +178,7 @@ public class JsonObjectNode : IJsonDataNode, IEnumerable<KeyValuePair<string, IJ
     /// <summary>
     /// 解析 JSON 字符串，失败时返回 null。
     /// </summary>
-    public static JsonObjectNode TryParse(string json)
-    {
-        if (string.IsNullOrWhiteSpace(json))
-            return null;
-        try
-        {
-            using var doc = JsonDocument.Parse(json);
-            return doc.RootElement.ValueKind == JsonValueKind.Object ? From(doc.RootElement) : null;
-        }
-        catch (JsonException)
-        {
-            return null;
-        }
-    }
+    public static JsonObjectNode TryParse(string json) => JsonNodeExtensions.TryParse(json) as JsonObjectNode;
 
     /// <summary>
     /// 由对象转换。
@@ -454,20 +456,7 @@ public class JsonArrayNode : IJsonDataNode, IEnumerable<IJsonDataNode>
     /// <summary>
     /// 解析 JSON 字符串，失败时返回 null。
     /// </summary>
-    public static JsonArrayNode TryParse(string json)
-    {
-        if (string.IsNullOrWhiteSpace(json))
-            return null;
-        try
-        {
-            using var doc = JsonDocument.Parse(json);
-            return doc.RootElement.ValueKind == JsonValueKind.Array ? From(doc.RootElement) : null;
-        }
-        catch (JsonException)
-        {
-            return null;
-        }
-    }
+    public static JsonArrayNode TryParse(string json) => JsonNodeExtensions.TryParse(json) as JsonArrayNode;
 
     internal static JsonArrayNode From(JsonElement e)
     {
