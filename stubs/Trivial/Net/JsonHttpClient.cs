@@ -62,10 +62,8 @@ public class JsonHttpClient<T>
             if (!resp.IsSuccessStatusCode && !SerializeEvenIfFailed)
                 throw new FailedHttpException(resp.StatusCode, $"Response status code {(int)resp.StatusCode}.");
             var text = await resp.Content.ReadAsStringAsync(cancellationToken);
-            if (typeof(T) == typeof(JsonObjectNode))
-                return (T)(object)JsonObjectNode.TryParse(text);
-            if (typeof(T) == typeof(JsonArrayNode))
-                return (T)(object)JsonArrayNode.TryParse(text);
+            if (typeof(IJsonDataNode).IsAssignableFrom(typeof(T)))
+                return JsonNodeExtensions.TryParse(text) is T node ? node : default;
             return string.IsNullOrWhiteSpace(text) ? default : JsonSerializer.Deserialize<T>(text);
         }
     }

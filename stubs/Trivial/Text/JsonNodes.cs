@@ -172,7 +172,7 @@ public class JsonObjectNode : IJsonDataNode, IEnumerable<KeyValuePair<string, IJ
     public IJsonDataNode this[string key]
     {
         get => TryGetValue(key);
-        set => Put(key, value ?? JsonScalarNode.Null);
+        set => SetValue(key, value);
     }
 
     /// <summary>
