@@ -339,7 +339,7 @@ public sealed partial class XPlayerPage : Page
                     };
                     var videos = block
                         .TryGetObjectValue("data", "data", "videos");
-                    var keys = videos.TryGetArrayValue("page_keys");
+                    var keys = videos?.TryGetArrayValue("page_keys");
                     var featureValues = new List<EpisodesView.GroupModel>();
                     if (keys is null)
                         return null;
@@ -349,7 +349,7 @@ public sealed partial class XPlayerPage : Page
                         if (ele is not IJsonStringNode key || key.IsNullOrEmpty())
                             continue;
                         var arr = videos.TryGetObjectValue("feature_paged")
-                            .TryGetArrayValue(key.StringValue);
+                            ?.TryGetArrayValue(key.StringValue);
                         if (arr is null)
                             continue;
                         var group = new EpisodesView.GroupModel()
@@ -711,7 +711,7 @@ public sealed partial class XPlayerPage : Page
             catch (AggregateException) { }
         }
         l.Children.Clear();
-        var image = PageController.TryCreateUri(data.TryGetStringValue("img_url"));
+        var image = PageController.TryCreateUri(data?.TryGetStringValue("img_url"));
         var result = new StarMeta()
         {
             Title = data?.TryGetStringValue("name"),
@@ -719,7 +719,7 @@ public sealed partial class XPlayerPage : Page
             AvatarUri = image,
         };
         l.Children.Add(result);
-        var related = data.TryGetArrayValue("related_video")?.OfType<JsonObjectNode>()?.ToList();
+        var related = data?.TryGetArrayValue("related_video")?.OfType<JsonObjectNode>()?.ToList();
         if (related is null || related.Count < 1)
             return;
         foreach (var ele in related)
@@ -778,7 +778,7 @@ public sealed partial class XPlayerPage : Page
             sort: null, ugc: info?.TryGetBooleanValue("is_ugc") == true, lastId: lastId,
             cancellationToken: cancellationToken);
         var comments = json?.TryGetObjectValue("data")
-            ?.TryGetArrayValue("comments").Select(ele => ele as JsonObjectNode)
+            ?.TryGetArrayValue("comments")?.Select(ele => ele as JsonObjectNode)
             .Where(ele => ele != null)
             .Take(100);
         dataLoaded?.Invoke();

@@ -3,6 +3,7 @@ using SYLEVO.Data;
 using SYLEVO.UI;
 using Trivial.Data;
 using Trivial.Net;
+using Trivial.Net.Cache;
 using Trivial.Text;
 using Xunit;
 
@@ -63,6 +64,11 @@ public class DataJobsTests
         loader.ClearCache();
         await loader.LoadNextPageAsync();
         Assert.Equal(["长安夜"], Titles(result.TryGetArrayValue("data")));
+
+        var second = new List<(int, WebApiResultSourceTypes)>();
+        await DataService.GetLibraryDataAsync(2, 0, null, null);
+        await DataService.GetLibraryDataAsync(2, 1, null, (json, kind) => second.Add((json.TryGetArrayValue("data").Count, kind)));
+        Assert.Equal([(0, WebApiResultSourceTypes.Online)], second);
     }
 
     [Fact]

@@ -19,6 +19,8 @@ public class RoutingTests
         var album = new PlayerPageLayoutInfo("qisu://albumid=2002;");
         Assert.Equal("2002", album.QipuId);
         Assert.Equal(new Uri(Player + "&tvid=2002"), album.GetWebPage());
+
+        Assert.Equal("1005", new PlayerPageLayoutInfo("qips:1005").QipuId);
     }
 
     [Fact]
@@ -48,6 +50,7 @@ public class RoutingTests
 
         var path = new PlayerPageLayoutInfo("sylevo://https/www.example.com/a?b=1");
         Assert.Equal("https://www.example.com/a?b=1", path.GetValue("third_play_url"));
+        Assert.Null(new PlayerPageLayoutInfo("sylevo://web/page").GetValue("third_play_url"));
 
         var search = new PlayerPageLayoutInfo("qiyi://search/abc");
         Assert.Equal(("115", "abc"), (search.GetValue("channelid"), search.GetValue("third_play_url")));

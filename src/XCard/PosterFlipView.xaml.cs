@@ -72,6 +72,8 @@ public sealed partial class PosterFlipView : UserControl
     /// </summary>
     public void NextPage()
     {
+        if (ContentPanel.Items.Count < 1)
+            return;
         if (ContentPanel.SelectedIndex == ContentPanel.Items.Count - 1)
         {
             ContentPanel.SelectedIndex = 0;
@@ -108,6 +110,7 @@ public sealed partial class PosterFlipView : UserControl
 
     private void ContentPanel_Loaded(object sender, RoutedEventArgs e)
     {
+        timer.Tick -= Timer_Tick;
         timer.Tick += Timer_Tick;
     }
 

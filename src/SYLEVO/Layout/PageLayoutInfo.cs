@@ -100,7 +100,7 @@ public class PlayerPageLayoutInfo : PageLayoutInfo
         {
             QipuUrl = id;
             id = id.Substring(5, id.Length - 5).Trim().Trim('/');
-            if (id.Length < 2)
+            if (!id.Contains('='))
             {
                 QipuId = id;
             }
@@ -174,7 +174,7 @@ public class PlayerPageLayoutInfo : PageLayoutInfo
                     {
                         dict.Clear();
                         dict["vtype"] = "6";
-                        int index0 = id.IndexOf("http"), index = id.IndexOf("/", index0);
+                        int index0 = id.IndexOf("http"), index = index0 < 0 ? -1 : id.IndexOf("/", index0);
                         if (index >= 0)
                         {
                             string url = id[index..].TrimStart('/', ' ', ':');

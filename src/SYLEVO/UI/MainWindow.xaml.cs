@@ -339,7 +339,7 @@ namespace SYLEVO.UI
         {
             var currBag = this.currentBag;
             var prevBag = this.previousBag;
-            var ch = currBag.Channel;
+            var ch = currBag?.Channel;
             if (PageController.GetFullScreenMode())
                 PageController.SetFullScreenMode(false);
             if (ch == null)
@@ -838,6 +838,7 @@ namespace SYLEVO.UI
         private void CoverCloseButton_Click(object sender, RoutedEventArgs e)
         {
             var op = this.CoverCloseButton.Tag as Action;
+            this.CoverCloseButton.Tag = null;
             this.Popup(null, null, null);
             op?.Invoke();
         }

@@ -258,7 +258,7 @@ internal static partial class DataService
         }
 
         var u = new Uri(q.ToString(LibraryUrl));
-        if (page > 1 || query != null)
+        if (page > 0 || query != null)
         {
             // Using normal mode.
             return libs.GetAsync(u, callback, cancellationToken);
@@ -1150,7 +1150,7 @@ internal static partial class DataService
 
     private static async Task InitChannels(Task<JsonObjectNode> task, StorageFile file)
     {
-        var r = ConfigCache = await task;
+        var r = ConfigCache = await task ?? ConfigCache;
         try
         {
             if (r != null)

@@ -386,6 +386,8 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                         break;
                     if (syntax!.TryGetBooleanValue("popup") == true)
                     {
+                        if (!IsAllowedHost(uri?.Host))
+                            return;
                         _ = Windows.System.Launcher.LaunchUriAsync(PageController.TryCreateUri(url));
                         break;
                     }
@@ -477,6 +479,8 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
                         case "getsysteminfo":
                             {
+                                if (!IsAllowedHost(uri?.Host))
+                                    return;
                                 CultureInfo cultInfo = CultureInfo.CurrentUICulture ?? CultureInfo.CurrentCulture;
                                 JsonObjectNode data = new();
                                 data.Add("clientid", DeviceId);
@@ -493,6 +497,8 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
                         case "getclientid":
                             {
+                                if (!IsAllowedHost(uri?.Host))
+                                    return;
                                 JsonObjectNode data = new();
                                 data.Add("client_id", DeviceId);
                                 data.Add("user_id", UserId);
@@ -538,6 +544,8 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
                         case "openinbrowserwithcookie":
                         case "openinbrowser":
+                            if (!IsAllowedHost(uri?.Host))
+                                return;
                             PageController.LaunchUri(syntax?.TryGetStringValue("url"));
                             break;
 

@@ -404,6 +404,7 @@ public sealed partial class SearchPage : Page
             if (tabsPanel.Children.Count > 0) result.AfterTitleContent = tabsPanel;
         }
         var arr = tab.TryGetArrayValue("videos");
+        if (arr == null) return null;
         GenerateTiles(arr.OfType<JsonObjectNode>(), (e, image, description) => result.AddItem(e, image, false, description)).Count();
         if (result.Children.Count <= 0) return null;
         return result;

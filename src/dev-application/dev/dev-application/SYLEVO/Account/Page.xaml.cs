@@ -644,6 +644,6 @@ public sealed partial class AccountPage : Page
             return;
         }
 
-        _ = LoginControl.Popup(null);
+        _ = LoginControl.Popup(UpdateUserInfo);
     }
 }
