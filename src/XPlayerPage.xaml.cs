@@ -543,7 +543,7 @@ public sealed partial class XPlayerPage : Page
     {
         if (useDefaultBrowser)
         {
-            PageController.Navigate(new WebPageLayoutInfo(new Uri("https://vip.sylevo.com/pcw_vip_privilege.html?from=uwp"), "block-A"));
+            PageController.Navigate(new WebPageLayoutInfo(new Uri("https://vip.sylevo.com/pcw_vip_privilege.html?from=uwp"), PageController.HideDomId));
         }
         else
         {
@@ -586,7 +586,7 @@ public sealed partial class XPlayerPage : Page
                     data.SetValue("userInfo", new JsonObjectNode
                     {
                         {"uid", info.Id },
-                        {"uname", info.Nickame },
+                        {"uname", info.Nickname },
                         {"icon", info.Avatar },
                         {"gender", (int)info.Gender }
                     });
@@ -594,7 +594,7 @@ public sealed partial class XPlayerPage : Page
                 var ele = new CommentView
                 {
                     AvatarUri = PageController.TryCreateUri(LocalStaticInfo.User?.Avatar),
-                    Nickname = LocalStaticInfo.User?.Nickame,
+                    Nickname = LocalStaticInfo.User?.Nickname,
                     Text = post,
                     Style = (Style)Application.Current.Resources["TvgComment"],
                     Tag = data
@@ -665,7 +665,7 @@ public sealed partial class XPlayerPage : Page
                     ShowPaused = false,
                     ShowError = false
                 };
-                var persion = new PersonPicture()
+                var person = new PersonPicture()
                 {
                     DisplayName = name,
                     ProfilePicture = avatar != null ? new BitmapImage() { UriSource = avatar } : null,
@@ -679,7 +679,7 @@ public sealed partial class XPlayerPage : Page
                     Orientation = Orientation.Vertical
                 };
                 stack.Children.Add(progress);
-                stack.Children.Add(persion);
+                stack.Children.Add(person);
                 _ = FillStarInfo(cache, stack);
                 MainView.Children.Add(stack);
             }),

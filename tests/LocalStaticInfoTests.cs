@@ -20,7 +20,7 @@ public class LocalStaticInfoTests
     {
         LocalStaticInfo.Set(JsonObjectNode.TryParse(SavedUser));
         Assert.Equal("10086", LocalStaticInfo.UserId);
-        Assert.Equal("小明", LocalStaticInfo.User.Nickame);
+        Assert.Equal("小明", LocalStaticInfo.User.Nickname);
         Assert.Equal(SYLEVO.Account.QyUserInfo.Genders.Female, LocalStaticInfo.User.Gender);
         Assert.Equal(1, LocalStaticInfo.VipStatus);
         Assert.Equal("p7", LocalStaticInfo.Pendant.Id);

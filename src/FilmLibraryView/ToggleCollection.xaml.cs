@@ -126,8 +126,8 @@ namespace SYLEVO.UI
         /// <returns>面板。</returns>
         public Grid Add(GroupModel row)
         {
-            var gird = new Grid();
-            gird.Children.Add(new TextBlock
+            var grid = new Grid();
+            grid.Children.Add(new TextBlock
             {
                 Style = VisualUtilities.TryGetResource<Style>("ToggleCollectionCaption"),
                 Text = row.Name,
@@ -224,7 +224,7 @@ namespace SYLEVO.UI
                 sp.Children.Add(button);
             }
 
-            gird.Children.Add(new ScrollViewer
+            grid.Children.Add(new ScrollViewer
             {
                 HorizontalScrollBarVisibility = ScrollBarVisibility.Hidden,
                 HorizontalScrollMode = ScrollMode.Auto,
@@ -233,8 +233,8 @@ namespace SYLEVO.UI
                 Style = VisualUtilities.TryGetResource<Style>("ToggleCollectionScrollViewer"),
                 Content = sp
             });
-            RootElement.Children.Add(gird);
-            return gird;
+            RootElement.Children.Add(grid);
+            return grid;
         }
 
         /// <summary>
@@ -245,9 +245,9 @@ namespace SYLEVO.UI
         {
             foreach(var item in RootElement.Children)
             {
-                if (item is not Grid gird || gird.Children.Count < 2)
+                if (item is not Grid grid || grid.Children.Count < 2)
                     continue;
-                var svc = gird.Children[1] as ScrollViewer;
+                var svc = grid.Children[1] as ScrollViewer;
                 if (svc == null)
                     continue;
                 var sp = svc.Content as StackPanel;

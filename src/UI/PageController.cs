@@ -343,10 +343,10 @@ internal static class PageController
     /// <returns>是否成功执行。</returns>
     public static bool SetFullScreenMode(bool value, Action<bool> callback = null)
     {
-        var frame = VisualUtilities.GetFullScreenMode(win) == AppWindowPresenterKind.FullScreen;
-        if (frame == value) return value;
+        var isFullScreen = VisualUtilities.GetFullScreenMode(win) == AppWindowPresenterKind.FullScreen;
+        if (isFullScreen == value) return value;
         value = VisualUtilities.SetFullScreenMode(value, win) == AppWindowPresenterKind.FullScreen;
-        if (value == frame)
+        if (value == isFullScreen)
             return value;
         win.SetFullScreenMode(value);
         callback?.Invoke(value);
@@ -660,9 +660,9 @@ internal static class PageController
         var third = player.GetValue("third_play_url");
         if (vtype == "6" || vtype == "2" || (third is not null && third.StartsWith("https://") && string.IsNullOrWhiteSpace(player.QipuId)))
         {
-            if (!int.TryParse(player.GetValue("channelid"), out var it))
-                it = 0;
-            Navigate(it, third, callback);
+            if (!int.TryParse(player.GetValue("channelid"), out var channelId))
+                channelId = 0;
+            Navigate(channelId, third, callback);
             return;
         }
         if (channel is null)

@@ -26,7 +26,7 @@ namespace SYLEVO.Account
         /// 获取或设置昵称
         /// </summary>
         [JsonPropertyName("nickname")]
-        public string? Nickame { get; set; }
+        public string? Nickname { get; set; }
 
         /// <summary>
         /// 获取或设置头像 URI

@@ -17,8 +17,8 @@ namespace SYLEVO.Data;
 /// </summary>
 public static class LocalStaticInfo
 {
-    private const string v = "IV_PLACEHOLDER16";
-    private const string k = "KEY_PLACEHOLDER_0123456789ABCDEF";
+    private const string aesIv = "IV_PLACEHOLDER16";
+    private const string aesKey = "KEY_PLACEHOLDER_0123456789ABCDEF";
 
     internal const string HardcodeVersion = "6.0.0.0";
 
@@ -175,9 +175,9 @@ public static class LocalStaticInfo
             Pendant?.FillData();
 
             string text = json.ToString();
-            string prin = text;
+            string plainText = text;
             text = Encrypt(text);
-            bool encrypt = text != prin;
+            bool encrypt = text != plainText;
             int r = new Random(new Random().Next()).Next(65536);
             string f = encrypt ? $"2{r:x4}" : "1";
             text = $"q e{f}" + WebFormat.Base64UrlEncode(text);
@@ -283,7 +283,7 @@ public static class LocalStaticInfo
     {
         try
         {
-            string r = SymmetricUtility.Encrypt(Aes.Create, s, k, v);
+            string r = SymmetricUtility.Encrypt(Aes.Create, s, aesKey, aesIv);
             if (string.IsNullOrWhiteSpace(r))
                 return s;
             if (!test)
@@ -308,7 +308,7 @@ public static class LocalStaticInfo
     {
         try
         {
-            return SymmetricUtility.DecryptText(Aes.Create, s, k, v);
+            return SymmetricUtility.DecryptText(Aes.Create, s, aesKey, aesIv);
         }
         catch (NotImplementedException) { }
         catch (NotSupportedException) { }

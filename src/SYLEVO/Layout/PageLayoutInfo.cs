@@ -130,10 +130,10 @@ public class PlayerPageLayoutInfo : PageLayoutInfo
         else if (id.StartsWith("sylevo:") || id.StartsWith("qiyi:"))
         {
             AppDeepLinkUri uri = AppDeepLinkUri.Parse(id);
-            IReadOnlyList<string> pathes = uri?.PathItems;
-            if (pathes is null || pathes.Count < 1 || string.IsNullOrWhiteSpace(pathes[0]))
+            IReadOnlyList<string> paths = uri?.PathItems;
+            if (paths is null || paths.Count < 1 || string.IsNullOrWhiteSpace(paths[0]))
                 return;
-            string path = pathes[0].Trim().ToLowerInvariant();
+            string path = paths[0].Trim().ToLowerInvariant();
             if (uri.Query is not null)
             {
                 foreach (KeyValuePair<string, string> pair in (List<KeyValuePair<string, string>>)uri.Query)
@@ -148,29 +148,29 @@ public class PlayerPageLayoutInfo : PageLayoutInfo
             switch (path)
             {
                 case "video" or "v" or "qipuid":
-                    if (pathes.Count >= 2)
-                        QipuId = dict["tvid"] = pathes[1];
+                    if (paths.Count >= 2)
+                        QipuId = dict["tvid"] = paths[1];
                     break;
                 case "album":
-                    if (pathes.Count >= 2)
+                    if (paths.Count >= 2)
                     {
-                        dict["albumid"] = pathes[1];
-                        if (pathes.Count > 3 && pathes[2]?.ToLowerInvariant() == "v")
-                            QipuId = dict["tvid"] = pathes[3];
+                        dict["albumid"] = paths[1];
+                        if (paths.Count > 3 && paths[2]?.ToLowerInvariant() == "v")
+                            QipuId = dict["tvid"] = paths[3];
                     }
                     break;
                 case "channel" or "c":
-                    if (pathes.Count >= 2)
+                    if (paths.Count >= 2)
                     {
                         dict["vtype"] = "6";
-                        dict["channelid"] = pathes[1];
+                        dict["channelid"] = paths[1];
                         dict["third_play_url"] = uri.Query?.GetValue("args");
                     }
                     break;
                 case "https" or "http" or "web":
                     dict["vtype"] = "6";
                     dict["channelid"] = "270";
-                    if (pathes.Count >= 2)
+                    if (paths.Count >= 2)
                     {
                         dict.Clear();
                         dict["vtype"] = "6";
@@ -191,20 +191,20 @@ public class PlayerPageLayoutInfo : PageLayoutInfo
                 case "settings":
                     dict["vtype"] = "6";
                     dict["channelid"] = $"{Channels.Settings?.Id ?? 199}";
-                    if (pathes.Count > 1)
-                        dict["third_play_url"] = pathes[1];
+                    if (paths.Count > 1)
+                        dict["third_play_url"] = paths[1];
                     break;
                 case "account":
                     dict["vtype"] = "6";
                     dict["channelid"] = $"{Channels.Account?.Id ?? 116}";
-                    if (pathes.Count > 1)
-                        dict["third_play_url"] = pathes[1];
+                    if (paths.Count > 1)
+                        dict["third_play_url"] = paths[1];
                     break;
                 case "search" or "q":
                     dict["vtype"] = "6";
                     dict["channelid"] = $"{Channels.Search?.Id ?? 115}";
-                    if (pathes.Count > 1)
-                        dict["third_play_url"] = pathes[1];
+                    if (paths.Count > 1)
+                        dict["third_play_url"] = paths[1];
                     break;
                 default:
                     break;

@@ -322,7 +322,7 @@ namespace SYLEVO.UI
         /// </summary>
         public void UpdateUserInfo()
         {
-            var (name, ico) = (LocalStaticInfo.User?.Nickame,
+            var (name, ico) = (LocalStaticInfo.User?.Nickname,
                 PageController.TryCreateUri(LocalStaticInfo.User?.Avatar));
             this.PersonPic.DisplayName = name;
             ToolTipService.SetToolTip(this.PersonPic, name);

@@ -354,17 +354,17 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
         {
         }
         string? type = request?.TryGetStringValue("type");
-        JsonObjectNode? syntax = request?.TryGetObjectValue("data");
-        if (string.IsNullOrWhiteSpace(type) || syntax is null)
+        JsonObjectNode? messageData = request?.TryGetObjectValue("data");
+        if (string.IsNullOrWhiteSpace(type) || messageData is null)
             return;
 
         switch (type)
         {
             case "callback":
                 {
-                    if (syntax is not null && syntax.TryGetBooleanValue("focus") == true)
+                    if (messageData is not null && messageData.TryGetBooleanValue("focus") == true)
                         sender.Focus(FocusState.Programmatic);
-                    string? func = syntax?.TryGetStringValue("callback");
+                    string? func = messageData?.TryGetStringValue("callback");
                     if (func is null || func.Contains("{") || func.Contains("}"))
                         return;
                     if (!func.Contains("("))
@@ -376,15 +376,15 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
             case "navigate":
                 {
-                    if (syntax is not null && syntax.GetValueKind("url", false) == JsonValueKind.False)
+                    if (messageData is not null && messageData.GetValueKind("url", false) == JsonValueKind.False)
                     {
-                        process?.Invoke(sender!, "navigate", syntax, request.TryGetValue("args"));
+                        process?.Invoke(sender!, "navigate", messageData, request.TryGetValue("args"));
                         break;
                     }
-                    string? url = syntax?.TryGetStringValue("url");
+                    string? url = messageData?.TryGetStringValue("url");
                     if (string.IsNullOrWhiteSpace(url))
                         break;
-                    if (syntax!.TryGetBooleanValue("popup") == true)
+                    if (messageData!.TryGetBooleanValue("popup") == true)
                     {
                         if (!IsAllowedHost(uri?.Host))
                             return;
@@ -414,16 +414,16 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                         }
                         else if (act is "set")
                         {
-                            Set(syntax);
+                            Set(messageData);
                         }
                         else if (act is "cookies")
                         {
-                            string? cookies = syntax?.TryGetStringValue("value");
+                            string? cookies = messageData?.TryGetStringValue("value");
                             LoginControl.UpdateByCookie(cookies, true);
                         }
                         else
                         {
-                            DeltaUpdate(syntax);
+                            DeltaUpdate(messageData);
                         }
                         _ = PageController.UpdateUserInfoAsync();
                     }
@@ -444,15 +444,15 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
             case "userdata":
                 {
-                    string? call = syntax?.TryGetStringValue("call_type");
+                    string? call = messageData?.TryGetStringValue("call_type");
                     if (!string.IsNullOrWhiteSpace(call)
                         && !call.Equals("request", StringComparison.OrdinalIgnoreCase)
                         && !call.Equals("response", StringComparison.OrdinalIgnoreCase))
                     {
                         return;
                     }
-                    string? cmd = syntax?.TryGetStringValue("cmd");
-                    string? threadId = syntax?.TryGetStringValue("cmd_context");
+                    string? cmd = messageData?.TryGetStringValue("cmd");
+                    string? threadId = messageData?.TryGetStringValue("cmd_context");
                     string? command = cmd?.ToLowerInvariant();
                     if (string.IsNullOrWhiteSpace(command))
                     {
@@ -461,12 +461,12 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                     if (command.StartsWith("wnjs"))
                         command = command[4..^0];
 
-                    syntax = syntax?.TryGetObjectValue("cmd_data");
+                    messageData = messageData?.TryGetObjectValue("cmd_data");
                     switch (command)
                     {
                         case "play":
                             {
-                                string? url = syntax?.TryGetStringValue("play_url");
+                                string? url = messageData?.TryGetStringValue("play_url");
                                 PageController.PlayTo(url);
                                 break;
                             }
@@ -518,7 +518,7 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
                         case "pcw_login_info":
                             {
-                                string? auth = syntax?.TryGetStringValue("auth")?.Trim();
+                                string? auth = messageData?.TryGetStringValue("auth")?.Trim();
                                 if (!IsAllowedHost(uri?.Host) || string.IsNullOrEmpty(auth))
                                     return;
                                 AuthCookie = auth;
@@ -526,7 +526,7 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                             }
 
                         case "close_page":
-                            process?.Invoke(sender, "close", syntax, request.TryGetValue("args"));
+                            process?.Invoke(sender, "close", messageData, request.TryGetValue("args"));
                             break;
 
                         case "popuplogindlg":
@@ -546,19 +546,19 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                         case "openinbrowser":
                             if (!IsAllowedHost(uri?.Host))
                                 return;
-                            PageController.LaunchUri(syntax?.TryGetStringValue("url"));
+                            PageController.LaunchUri(messageData?.TryGetStringValue("url"));
                             break;
 
                         case "navigate":
-                            PageController.PlayTo(syntax?.TryGetStringValue("navigate_url"));
+                            PageController.PlayTo(messageData?.TryGetStringValue("navigate_url"));
                             break;
 
                         case "switchchannel":
                             {
-                                int? channelId = syntax?.TryGetInt32Value("channel_id");
+                                int? channelId = messageData?.TryGetInt32Value("channel_id");
                                 if (!channelId.HasValue)
                                     break;
-                                string? channelContext = syntax?.TryGetStringValue("channel_context");
+                                string? channelContext = messageData?.TryGetStringValue("channel_context");
                                 PageController.Navigate(channelId.Value, channelContext);
                                 break;
                             }
@@ -566,24 +566,24 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                         case "showpersonalcenter":
                             {
                                 int channelId = Data.Channels.Account?.Id ?? 116; // 账户。
-                                string? channelContext = syntax?.TryGetStringValue("subject");
+                                string? channelContext = messageData?.TryGetStringValue("subject");
                                 PageController.Navigate(channelId, channelContext, null);
                                 break;
                             }
 
                         case "searchvideo":
                             {
-                                string? key = syntax?.TryGetStringValue("key");
+                                string? key = messageData?.TryGetStringValue("key");
                                 PageController.Search(key);
                                 break;
                             }
 
                         case "postpingback":
                             {
-                                if (!IsAllowedHost(uri?.Host) || syntax is null || syntax.Count < 1)
+                                if (!IsAllowedHost(uri?.Host) || messageData is null || messageData.Count < 1)
                                     break;
                                 QueryData queryData = new();
-                                foreach (var pair in syntax)
+                                foreach (var pair in messageData)
                                 {
                                     if (pair.Value.TryGetString(out string? value))
                                         queryData.Add(pair.Key, value);
@@ -594,7 +594,7 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
 
                         case "writelog":
                             {
-                                string? message = syntax?.TryGetStringValue("log");
+                                string? message = messageData?.TryGetStringValue("log");
                                 if (string.IsNullOrWhiteSpace(message))
                                     break;
                                 Console.WriteLine(message);
@@ -618,7 +618,7 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
             case "action":
                 if (process is null)
                     break;
-                process(sender!, "action", syntax, request.TryGetValue("args"));
+                process(sender!, "action", messageData, request.TryGetValue("args"));
                 break;
 
             default:

@@ -61,7 +61,7 @@ internal static partial class DataService
         return string.IsNullOrEmpty(root) ? url : root.TrimEnd('/') + "/" + url["https://".Length..];
     }
 
-    private static DateTime? configConfigTime;
+    private static DateTime? configTime;
     private static readonly Dictionary<string, string> paymark = new();
 
     private static readonly JsonWebCacheClient cards = new()
@@ -129,11 +129,11 @@ internal static partial class DataService
     /// <returns>异步操作。</returns>
     public static async Task<JsonObjectNode> GetConfigAsync(bool force = false, CancellationToken cancellationToken = default)
     {
-        if (force || configConfigTime is null || (DateTime.Now - configConfigTime.Value).TotalHours > 1d)
+        if (force || configTime is null || (DateTime.Now - configTime.Value).TotalHours > 1d)
         {
-            if (configConfigTime.HasValue)
+            if (configTime.HasValue)
             {
-                configConfigTime = DateTime.Now;
+                configTime = DateTime.Now;
             }
 
             try
@@ -153,7 +153,7 @@ internal static partial class DataService
             {
             }
 
-            configConfigTime = DateTime.Now;
+            configTime = DateTime.Now;
         }
 
         return ConfigCache;

@@ -101,10 +101,10 @@ public sealed partial class AccountPage : Page
         var style = VisualUtilities.TryGetResource<Style>("WideTileItem");
         foreach (var item in history)
         {
-            var item1 = CreateTile(item, style);
-            if (item1 != null)
+            var tile = CreateTile(item, style);
+            if (tile != null)
             {
-                ResultPanel.Items.Add(item1);
+                ResultPanel.Items.Add(tile);
             }
         }
     }
@@ -149,8 +149,8 @@ public sealed partial class AccountPage : Page
             }
         }
 
-        PersonName.Text = user.Nickame;
-        PersonPic.DisplayName = user.Nickame;
+        PersonName.Text = user.Nickname;
+        PersonPic.DisplayName = user.Nickname;
         var uri = PageController.TryCreateUri(user.Avatar);
         PersonPic.ProfilePicture = uri == null ? null : new BitmapImage { UriSource = uri };
         uri = LocalStaticInfo.Pendant?.Uri;
@@ -272,14 +272,14 @@ public sealed partial class AccountPage : Page
         int c = 0;
         foreach (var item in list)
         {
-            var item1 = CreateTile(item, style);
-            if (item1 == null)
+            var tile = CreateTile(item, style);
+            if (tile == null)
             {
                 continue;
             }
 
             c++;
-            this.ResultPanel.Items.Add(item1);
+            this.ResultPanel.Items.Add(tile);
         }
 
         if (c == 0 && this.ResultPanel.Items.Count < 1)
@@ -333,22 +333,22 @@ public sealed partial class AccountPage : Page
                 element.Style = style;
             }
 
-            var desc1 = json.TryGetStringValue("dq_updatestatus") ?? json.TryGetStringValue("update_info");
-            if (string.IsNullOrWhiteSpace(desc1) && json.TryGetInt32Value("duration", out int t))
+            var coverDescription = json.TryGetStringValue("dq_updatestatus") ?? json.TryGetStringValue("update_info");
+            if (string.IsNullOrWhiteSpace(coverDescription) && json.TryGetInt32Value("duration", out int t))
             {
                 var ts = TimeSpan.FromSeconds(t);
-                desc1 = ts.TotalSeconds > 10 ? ts.ToString(ts.TotalHours < 1 ? @"mm\:ss" : @"h\:mm\:ss") : null;
+                coverDescription = ts.TotalSeconds > 10 ? ts.ToString(ts.TotalHours < 1 ? @"mm\:ss" : @"h\:mm\:ss") : null;
             }
 
-            if (string.IsNullOrWhiteSpace(desc1))
+            if (string.IsNullOrWhiteSpace(coverDescription))
             {
-                desc1 = json.TryGetStringValue("showDate");
+                coverDescription = json.TryGetStringValue("showDate");
             }
 
             element.ImageCoverContent = new TileImageDecoration
             {
                 Paymark = DataService.GetPaymark(4, json.TryGetStringValue("pay_mark")),
-                Description = desc1,
+                Description = coverDescription,
             };
         }
         catch (ArgumentException)
@@ -494,31 +494,31 @@ public sealed partial class AccountPage : Page
                 continue;
             }
 
-            var uri1 = PageController.TryCreateUri(userInfo.TryGetStringValue("profileUrl"));
-            TileCollection element1 = new()
+            var profileUri = PageController.TryCreateUri(userInfo.TryGetStringValue("profileUrl"));
+            TileCollection feedsCard = new()
             {
                 Title = name,
                 IconUri = PageController.TryCreateUri(userInfo.TryGetStringValue("iconUrl")),
                 Style = VisualUtilities.TryGetResource<Style>("UserFeedsCard"),
                 ItemStyle = VisualUtilities.TryGetResource<Style>("WideTileItem"),
-                AfterTitleContent = uri1 == null ? null : new HyperlinkButton
+                AfterTitleContent = profileUri == null ? null : new HyperlinkButton
                 {
                     Content = new FontIcon { Glyph = "\uE167", FontSize = 14 },
-                    NavigateUri = uri1,
+                    NavigateUri = profileUri,
                     VerticalAlignment = VerticalAlignment.Center,
                     Margin = iconMargin,
                 },
             };
-            foreach (var item1 in items)
+            foreach (var feed in items)
             {
-                var video = item1?.TryGetObjectValue("resourceContent")?.TryGetArrayValue("videoInfos")?.TryGetObjectValue(0);
-                var title1 = video?.TryGetStringValue("title") ?? video?.TryGetStringValue("name");
-                if (string.IsNullOrWhiteSpace(title1))
+                var video = feed?.TryGetObjectValue("resourceContent")?.TryGetArrayValue("videoInfos")?.TryGetObjectValue(0);
+                var title = video?.TryGetStringValue("title") ?? video?.TryGetStringValue("name");
+                if (string.IsNullOrWhiteSpace(title))
                 {
                     continue;
                 }
 
-                element1.AddItem(title1, PageController.TryCreateUri(video.TryGetStringValue("imageLink")), video.TryGetStringValue("subTitle") ?? video.TryGetStringValue("description") ?? video.TryGetStringValue("desc"), (ss, ee) =>
+                feedsCard.AddItem(title, PageController.TryCreateUri(video.TryGetStringValue("imageLink")), video.TryGetStringValue("subTitle") ?? video.TryGetStringValue("description") ?? video.TryGetStringValue("desc"), (sender, e) =>
                 {
                     string uri = video.TryGetStringValue("qips_url") ?? video.TryGetStringValue("play_url");
                     if (!string.IsNullOrWhiteSpace(uri))
@@ -542,9 +542,9 @@ public sealed partial class AccountPage : Page
                 });
             }
 
-            if (element1.Children.Count > 0)
+            if (feedsCard.Children.Count > 0)
             {
-                this.ResultPanel.Items.Add(element1);
+                this.ResultPanel.Items.Add(feedsCard);
             }
         }
     }
@@ -633,7 +633,7 @@ public sealed partial class AccountPage : Page
 
     private void BuyVipButton_Click(object sender, RoutedEventArgs e)
     {
-        PageController.Navigate(new WebPageLayoutInfo(new Uri("https://vip.sylevo.com/pcw_vip_privilege.html?from=uwp"), "block-A"));
+        PageController.Navigate(new WebPageLayoutInfo(new Uri("https://vip.sylevo.com/pcw_vip_privilege.html?from=uwp"), PageController.HideDomId));
     }
 
     private void LoginButton_Click(object sender, RoutedEventArgs e)

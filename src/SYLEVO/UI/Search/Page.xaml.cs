@@ -254,12 +254,11 @@ public sealed partial class SearchPage : Page
             foreach (var obj in groupedVideos)
             {
                 if (obj is not JsonObjectNode groups) continue;
-                var name = groups.TryGetStringValue("clusterTag");
-                var g = CreateEpisodeGroupMode(groups.TryGetArrayValue("videos"), groups.TryGetStringValue("clusterTag"), episodes);
+                var g = CreateEpisodeGroupModel(groups.TryGetArrayValue("videos"), groups.TryGetStringValue("clusterTag"), episodes);
                 if(g != null) arrayOfGroups.Add(g);
             }
             episodesView.SetModel(arrayOfGroups);
-            item.AddToDescripiton(episodesView);
+            item.AddToDescription(episodesView);
         }
         else
         {
@@ -271,9 +270,9 @@ public sealed partial class SearchPage : Page
                     Style = VisualUtilities.TryGetResource<Style>(episodes == 2 ? "SearchVarietyEpisode" : "SearchSeriesEpisode")
                 };
                 episodesView.SelectionChanged += EpisodeSelectionChanged;
-                var d = CreateEpisodeGroupMode(videos, null, episodes);
+                var d = CreateEpisodeGroupModel(videos, null, episodes);
                 episodesView.SetModel(d);
-                item.AddToDescripiton(episodesView);
+                item.AddToDescription(episodesView);
             }
         }
         return item;
@@ -285,10 +284,10 @@ public sealed partial class SearchPage : Page
         PageController.PlayTo(json.TryGetStringValue("playUrl"));
     }
 
-    private static EpisodesView.GroupModel? CreateEpisodeGroupMode(JsonArrayNode? videos, string? tabName, int episodes)
+    private static EpisodesView.GroupModel? CreateEpisodeGroupModel(JsonArrayNode? videos, string? tabName, int episodes)
     {
         if (videos == null || (videos.Count < 1 && episodes > 0)) return null;
-        var arrayOfGroups = new EpisodesView.GroupModel
+        var group = new EpisodesView.GroupModel
         {
             Key = tabName
         };
@@ -323,9 +322,9 @@ public sealed partial class SearchPage : Page
                 PlayUrl = video.TryGetStringValue("playUrl"),
                 IsDisabled = video.TryGetBooleanValue("disabled").GetValueOrDefault()
             };
-            arrayOfGroups.Add(item);
+            group.Add(item);
         }
-        return arrayOfGroups;
+        return group;
     }
 
     static void EpisodeSelectionChanged(object? sender, SelectionChangedEventArgs e)

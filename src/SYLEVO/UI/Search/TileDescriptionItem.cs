@@ -145,7 +145,7 @@ public sealed class TileDescriptionItem : UserControl
     /// 在描述区追加内容。
     /// </summary>
     /// <param name="element">内容。</param>
-    public void AddToDescripiton(UIElement element)
+    public void AddToDescription(UIElement element)
     {
         if (element != null)
             description.Children.Add(element);

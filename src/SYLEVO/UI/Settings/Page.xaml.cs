@@ -47,14 +47,14 @@ namespace SYLEVO.UI
             if (user?.HasSignedIn == true)
             {
                 this.LoginButton.Visibility = Visibility.Collapsed;
-                this.NicknameText.Text = user.Nickame;
+                this.NicknameText.Text = user.Nickname;
                 var avatar = user.Avatar;
                 if (avatar is not null)
                     this.PersonPic.ProfilePicture = new BitmapImage
                     {
                         UriSource = new Uri(avatar),
                     };
-                this.PersonPic.DisplayName = user.Nickame;
+                this.PersonPic.DisplayName = user.Nickname;
                 this.UserPanel.Visibility = this.LogoutButton.Visibility = Visibility.Visible;
             }
             else
