@@ -12,9 +12,9 @@ namespace SYLEVO.Tests;
 /// <summary>
 /// 经由 DataService（及 PingbackClient、Channels 与各页面的分页加载器）对替身服务器的数据任务。
 /// </summary>
-public class DataJobsTests
+public class DataServiceTests
 {
-    public DataJobsTests() => StandIn.Start();
+    public DataServiceTests() => StandIn.Start();
 
     private static void SignIn(string cookie = "cookie-10086", string uid = "10086")
         => LocalStaticInfo.Set(JsonObjectNode.TryParse($$"""{ "auth": "{{cookie}}", "cid": "device-1", "u": { "uid": {{uid}}, "nickname": "小明" } }"""));
