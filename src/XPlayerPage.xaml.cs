@@ -356,9 +356,9 @@ public sealed partial class XPlayerPage : Page
                         {
                             Key = key.StringValue
                         };
-                        foreach (var ele2 in arr)
+                        foreach (var episode in arr)
                         {
-                            if (ele2 is not JsonObjectNode json)
+                            if (episode is not JsonObjectNode json)
                                 continue;
                             var order = json.TryGetStringValue("album_order");
                             var albumId = json.TryGetStringValue("id")
@@ -688,7 +688,7 @@ public sealed partial class XPlayerPage : Page
         TvgView.TabItems.Add(item);
     }
 
-    private async Task FillStarInfo(JsonDataResult cache, StackPanel l)
+    private async Task FillStarInfo(JsonDataResult cache, StackPanel panel)
     {
         var data = cache.Data;
         if (data is null)
@@ -696,8 +696,8 @@ public sealed partial class XPlayerPage : Page
             try
             {
                 data = await DataService.GetStarAsync(cache?.TrackingId);
-                if (l.Children.Count > 1)
-                    l.Children.RemoveAt(0);
+                if (panel.Children.Count > 1)
+                    panel.Children.RemoveAt(0);
                 data = data?.TryGetObjectValue("data");
                 if (data is null)
                     return;
@@ -710,7 +710,7 @@ public sealed partial class XPlayerPage : Page
             catch (JsonException) { }
             catch (AggregateException) { }
         }
-        l.Children.Clear();
+        panel.Children.Clear();
         var image = PageController.TryCreateUri(data?.TryGetStringValue("img_url"));
         var result = new StarMeta()
         {
@@ -718,7 +718,7 @@ public sealed partial class XPlayerPage : Page
             Description = data?.TryGetStringValue("desc"),
             AvatarUri = image,
         };
-        l.Children.Add(result);
+        panel.Children.Add(result);
         var related = data?.TryGetArrayValue("related_video")?.OfType<JsonObjectNode>()?.ToList();
         if (related is null || related.Count < 1)
             return;
@@ -726,7 +726,7 @@ public sealed partial class XPlayerPage : Page
         {
             var tile = CreateTile(ele);
             if (tile is not null)
-                l.Children.Add(tile);
+                panel.Children.Add(tile);
         }
     }
 
@@ -797,7 +797,6 @@ public sealed partial class XPlayerPage : Page
                 && LocalStaticInfo.HasSignedIn
                 && control?.TryGetBooleanValue("publishCommentAllowed") == true;
         }
-        var ol = lastId;
         foreach (var ele in comments)
         {
             var ui = CreateComment(ele, false);
@@ -825,7 +824,7 @@ public sealed partial class XPlayerPage : Page
 
         if (!string.IsNullOrWhiteSpace(last))
         {
-            if (last != ol && remaining >= 1)
+            if (last != lastId && remaining >= 1)
                 c.SetMoreAction(() => FillComments(c, ownerId, block, info, last));
         }
         else if (c.Children.Count < 2)

@@ -103,14 +103,14 @@ internal static class Channels
             var name = item.TryGetStringValue("name");
             if (item.ContainsKey("name_locale"))
             {
-                var layout = item.TryGetObjectValue("name_locale");
-                var l_name = CultureInfo.CurrentUICulture?.Name?.Trim();
-                if (layout != null && !string.IsNullOrEmpty(l_name))
+                var locales = item.TryGetObjectValue("name_locale");
+                var cultureName = CultureInfo.CurrentUICulture?.Name?.Trim();
+                if (locales != null && !string.IsNullOrEmpty(cultureName))
                 {
-                    var text = layout.TryGetStringValue(l_name)?.Trim();
-                    if (string.IsNullOrEmpty(text) && l_name.IndexOf('-') > 1)
+                    var text = locales.TryGetStringValue(cultureName)?.Trim();
+                    if (string.IsNullOrEmpty(text) && cultureName.IndexOf('-') > 1)
                     {
-                        text = layout.TryGetStringValue(l_name.Split('-')[0])?.Trim();
+                        text = locales.TryGetStringValue(cultureName.Split('-')[0])?.Trim();
                     }
                     if (!string.IsNullOrEmpty(text)) name = text;
                 }

@@ -512,7 +512,7 @@ public sealed partial class XCardPage : Page
                 LogoUri = logoImage,
                 ImageUri = PageController.TryCreateUri(url),
                 Paymark = DataService.GetPaymark(json.TryGetInt32Value("mark_type_show"), json.TryGetStringValue("pay_mark_url")),
-                Padding = new Thickness(0),
+                Padding = PageController.ZeroThickness,
                 SafeBoundary = 15d,
                 DataContext = json,
             };

@@ -56,7 +56,7 @@ namespace SYLEVO.UI
         {
             if (page?.Page == null || page?.Page == this.currentBag?.Page)
                 return false;
-            var add = this.playerBag;
+            var lastPlayerBag = this.playerBag;
             var bag = this.currentBag?.Channel != null ? this.currentBag : null;
             var ch = page.Channel;
             this.playerBag = null;
@@ -112,7 +112,7 @@ namespace SYLEVO.UI
             if (page.Kind != PageLayouts.Player)
             {
                 if (LocalStaticInfo.HasSignedIn || page.Kind != PageLayouts.Account)
-                    this.ShowPlayRecordAsync(add, false);
+                    this.ShowPlayRecordAsync(lastPlayerBag, false);
             }
 
             // 按页面类型导航。
@@ -462,7 +462,7 @@ namespace SYLEVO.UI
         /// </summary>
         private async Task InitWindowAsync()
         {
-            var d2 = DataService.InitAsync();
+            var dataTask = DataService.InitAsync();
             this.MenuView.Items.Clear();
             this.MenuView.Items.Add(new ListViewItem
             {
@@ -473,12 +473,12 @@ namespace SYLEVO.UI
             if (LocalStaticInfo.DeviceId == null && LocalStaticInfo.User == null)
             {
                 LoginControl.Popup(
-                    () => this.InitWalkAsync(d2),
+                    () => this.InitWalkAsync(dataTask),
                     c => c.IsPassportListened = true);
             }
             else
             {
-                this.InitWalkAsync(d2);
+                this.InitWalkAsync(dataTask);
                 PageController.PingAsync(TimeSpan.FromSeconds(30));
             }
         }

@@ -102,7 +102,7 @@ public sealed partial class WebViewPage : Page
             return;
         if (removePart.StartsWith('.'))
         {
-            removePart = removePart[1..^0];
+            removePart = removePart[1..];
             if (string.IsNullOrWhiteSpace(removePart))
                 return;
             HostElement.CoreWebView2.ExecuteScriptAsync($"try {{ let col = document.getElementsByClassName('{removePart}'); for (let i = 0; i < col.length; i++) {{ col[i].remove(); }} }} catch (ex) {{}}");
@@ -459,7 +459,7 @@ window.external.hostInfo = { type: 'uwp', app: 'syleVo for Windows', ");
                         return;
                     }
                     if (command.StartsWith("wnjs"))
-                        command = command[4..^0];
+                        command = command[4..];
 
                     messageData = messageData?.TryGetObjectValue("cmd_data");
                     switch (command)

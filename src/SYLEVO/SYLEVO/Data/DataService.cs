@@ -917,7 +917,7 @@ internal static partial class DataService
         {
             { "userId", LocalStaticInfo.UserId },
             { "channeluri", uri },
-            { "clientVersion", ver is null ? "6.0.0.0" : $"{ver.Major}.{ver.Minor}.{ver.Build}.{ver.Revision}" },
+            { "clientVersion", ver is null ? LocalStaticInfo.HardcodeVersion : $"{ver.Major}.{ver.Minor}.{ver.Build}.{ver.Revision}" },
             { "mkt", lang },
             { "sku", "preview" },
             { "info", new JsonObjectNode()
@@ -964,7 +964,7 @@ internal static partial class DataService
                 {
                     { "pu", LocalStaticInfo.UserId },
                     { "u", did },
-                    { "p1", "119" },
+                    { "p1", LocalStaticInfo.PlatformId },
                     { "dfp", LocalStaticInfo.DeviceFingerprint },
                     { "sid", LocalStaticInfo.StartId },
                     { "de", LocalStaticInfo.StartId },
@@ -972,7 +972,7 @@ internal static partial class DataService
                     { "ntwk", 1 },
                     { "mkey", string.Empty },
                     { "osv", Environment.OSVersion?.ToString() ?? RuntimeInformation.OSDescription },
-                    { "v", ver is null ? "6.0.0.0" : $"{ver.Major}.{ver.Minor}.{ver.Build}.{ver.Revision}" },
+                    { "v", ver is null ? LocalStaticInfo.HardcodeVersion : $"{ver.Major}.{ver.Minor}.{ver.Build}.{ver.Revision}" },
                     { "rn", WebFormat.ParseDate(DateTime.Now) },
                 }
             },
@@ -986,22 +986,22 @@ internal static partial class DataService
             }
 
             var dic = new JsonObjectNode();
-            foreach (var item2 in item)
+            foreach (var pair in item)
             {
-                var key = item2.Key?.Trim();
-                if (!string.IsNullOrEmpty(key) && item2.Value != null)
+                var key = pair.Key?.Trim();
+                if (!string.IsNullOrEmpty(key) && pair.Value != null)
                 {
                     if (key == "stime")
                     {
-                        dic.SetValue("stime", WebFormat.ParseDate(WebFormat.ParseDate(item2.Value) ?? DateTime.Now));
+                        dic.SetValue("stime", WebFormat.ParseDate(WebFormat.ParseDate(pair.Value) ?? DateTime.Now));
                     }
-                    else if (key == "t" && int.TryParse(item2.Value, out var v))
+                    else if (key == "t" && int.TryParse(pair.Value, out var v))
                     {
                         dic.SetValue("t", v);
                     }
                     else
                     {
-                        dic.SetValue(key, item2.Value);
+                        dic.SetValue(key, pair.Value);
                     }
                 }
             }
