@@ -326,7 +326,7 @@ public sealed partial class XCardPage : Page
         if (tabs && col.Count > 1)
         {
             panel = new StackPanel { Style = VisualUtilities.TryGetResource<Style>("CardHeaderTabsStack") };
-            var flag = 0;
+            var index = 0;
             foreach (var ele in col)
             {
                 var btn = CreateCardTitleButton(ele as JsonObjectNode, result, cornerKind);
@@ -336,12 +336,12 @@ public sealed partial class XCardPage : Page
                 }
 
                 panel.Children.Add(btn);
-                if (flag == 0)
+                if (index == 0)
                 {
                     btn.Style = VisualUtilities.TryGetResource<Style>("SelectedCardHeaderTabButton");
                 }
 
-                flag++;
+                index++;
             }
         }
 
@@ -536,10 +536,10 @@ public sealed partial class XCardPage : Page
             }
             else
             {
-                var u2 = PageController.TryCreateUri(json.TryGetStringValue("page_url"));
-                if (u2 != null)
+                var pageUri = PageController.TryCreateUri(json.TryGetStringValue("page_url"));
+                if (pageUri != null)
                 {
-                    click += (sender, e) => _ = Windows.System.Launcher.LaunchUriAsync(u2);
+                    click += (sender, e) => _ = Windows.System.Launcher.LaunchUriAsync(pageUri);
                 }
             }
 
